@@ -44,7 +44,9 @@ namespace Win32Ex
 
         static MenuItem NewItem(int flags, int id, string text)
         {
-            // As on Windows, the id of a popup item is the handle of its popup menu.
+            // As on Windows, the id of a popup item is the handle of its popup menu; an id that is
+            // no menu fails the call.
+            if ((flags & MenuFlags.MF_POPUP) != 0 && !menus.ContainsKey((IntPtr)id)) return null;
             return new MenuItem {
                 Id = id, Flags = flags, Text = text,
                 Popup = (flags & MenuFlags.MF_POPUP) != 0 ? (IntPtr)id : IntPtr.Zero
@@ -83,6 +85,7 @@ namespace Win32Ex
                 List<MenuItem> items;
                 if (!menus.TryGetValue(hMenu, out items)) return false;
                 MenuItem item = NewItem(uFlags & ~MenuFlags.MF_BYPOSITION, uIDNewItem, lpNewItem);
+                if (item == null) return false;
                 int index = (uFlags & MenuFlags.MF_BYPOSITION) != 0 ? uPosition : items.FindIndex(i => i.Id == uPosition);
                 // A position past the end, or an id not found, appends.
                 if (index < 0 || index > items.Count) index = items.Count;
@@ -95,8 +98,9 @@ namespace Win32Ex
         {
             lock (sync) {
                 List<MenuItem> items;
-                if (!menus.TryGetValue(hMenu, out items)) return false;
-                items.Add(NewItem(uFlags, uIDNewItem, lpNewItem));
+                MenuItem item = NewItem(uFlags, uIDNewItem, lpNewItem);
+                if (!menus.TryGetValue(hMenu, out items) || item == null) return false;
+                items.Add(item);
                 return true;
             }
         }
@@ -111,14 +115,18 @@ namespace Win32Ex
         }
 
         /// <summary>
-        /// Relabels the item; its popup menu stays.
+        /// Replaces the item, as Windows does: without MF_POPUP its popup menu is gone.
         /// </summary>
         public static bool ModifyMenu(IntPtr hMnu, int uPosition, uint uFlags, int uIDNewItem, string lpNewItem)
         {
             lock (sync) {
                 MenuItem item = Find(hMnu, uPosition, uFlags);
-                if (item == null) return false;
-                item.Text = lpNewItem;
+                MenuItem replacement = NewItem((int)uFlags & ~MenuFlags.MF_BYPOSITION, uIDNewItem, lpNewItem);
+                if (item == null || replacement == null) return false;
+                item.Id = replacement.Id;
+                item.Flags = replacement.Flags;
+                item.Text = replacement.Text;
+                item.Popup = replacement.Popup;
                 return true;
             }
         }

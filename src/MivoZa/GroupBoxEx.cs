@@ -55,7 +55,8 @@ namespace MivoZa
                     // Saved before shrinking. A size set while collapsed is replaced by this one
                     // on expand.
                     ctrlSize = Size;
-                    SizeF size = CreateGraphics().MeasureString(Text, Font);
+                    SizeF size;
+                    using (Graphics g = CreateGraphics()) size = g.MeasureString(Text, Font);
 
                     // Height becomes one line of title text plus 5 pixels, e.g. a 12-pixel measure
                     // gives 17.
@@ -108,7 +109,7 @@ namespace MivoZa
         protected override void OnPaintBackground(PaintEventArgs pe)
         {
             // background
-            pe.Graphics.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
+            using (Brush brush = new SolidBrush(BackColor)) pe.Graphics.FillRectangle(brush, ClientRectangle);
             // "A" gives one line height whatever Text holds. Half of it puts the border through
             // the title's middle.
             SizeF szTitle = pe.Graphics.MeasureString("A", Font);
@@ -132,9 +133,10 @@ namespace MivoZa
 
                 using (GraphicsPath gp = Utils.RoundedRect(plain, 7))
                 {
-                    pe.Graphics.DrawPath(new Pen(BorderColor, 1.5f), gp);
+                    pe.Graphics.DrawPath(pen, gp);
                 }
             }
+            pen.Dispose();
     
             szTitle = pe.Graphics.MeasureString(Text, Font);
 
@@ -156,7 +158,7 @@ namespace MivoZa
                 rcTitle.Height = (int)szTitle.Height;
 
                 // Erases the border line behind the title.
-                pe.Graphics.FillRectangle(new SolidBrush(BackColor), rcTitle);
+                using (Brush brush = new SolidBrush(BackColor)) pe.Graphics.FillRectangle(brush, rcTitle);
                 pe.Graphics.DrawImage(imgCheckMark, rcTitleIcon);
 
                 RectangleF rcTitleText = rcTitle;
@@ -164,7 +166,7 @@ namespace MivoZa
                 rcTitleText.X = (int)(13 + rcTitleIcon.Width + 3);
                 rcTitleText.Width = (int)(szTitle.Width + 1);
 
-                pe.Graphics.DrawString(Text, Font, new SolidBrush(Enabled ? ForeColor : Color.Gray), rcTitleText);
+                using (Brush brush = new SolidBrush(Enabled ? ForeColor : Color.Gray)) pe.Graphics.DrawString(Text, Font, brush, rcTitleText);
             }
             else
             {
@@ -172,8 +174,8 @@ namespace MivoZa
                 rcTitle.Width = (int)szTitle.Width + 1;
                 rcTitle.Height = (int)szTitle.Height;
 
-                pe.Graphics.FillRectangle(new SolidBrush(BackColor), rcTitle);
-                pe.Graphics.DrawString(Text, Font, new SolidBrush(Enabled ? ForeColor : Color.Gray), rcTitle);
+                using (Brush brush = new SolidBrush(BackColor)) pe.Graphics.FillRectangle(brush, rcTitle);
+                using (Brush brush = new SolidBrush(Enabled ? ForeColor : Color.Gray)) pe.Graphics.DrawString(Text, Font, brush, rcTitle);
             }
         }
 

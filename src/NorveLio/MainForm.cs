@@ -189,7 +189,7 @@ namespace NorveLio
                 int flags = Language == langs[i] ? (int)WindowAPI.MenuFlags.MF_CHECKED : (int)WindowAPI.MenuFlags.MF_UNCHECKED;
                 // Item id SYSMENU_LANG_ENG + i maps back to langs[i]. Each label comes from that
                 // culture's own resources.
-                WindowAPI.AppendMenu(ptr, 16 + flags,  SYSMENU_LANG_ENG + i, UtilConfig.LangRescManager.GetString("LangName", langSupported));
+                WindowAPI.AppendMenu(ptr, (int)WindowAPI.MenuFlags.MF_STRING | flags,  SYSMENU_LANG_ENG + i, UtilConfig.LangRescManager.GetString("LangName", langSupported));
             }
         }
 
@@ -198,8 +198,8 @@ namespace NorveLio
             // Get current system menu
             IntPtr ptr = WindowAPI.GetSystemMenu(this.Handle, false);
 
-            // Relabels the Language entry in the current UI language.
-            WindowAPI.ModifyMenu(ptr, (int)SystemMenuPosition.Language, (uint)(WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_STRING), 0, UtilConfig.GetCtrlText("SystemMenuLanguage"));
+            // Relabels the Language entry in the current UI language, keeping its popup.
+            WindowAPI.ModifyMenu(ptr, (int)SystemMenuPosition.Language, (uint)(WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_POPUP), (int)WindowAPI.GetSubMenu(ptr, (int)SystemMenuPosition.Language), UtilConfig.GetCtrlText("SystemMenuLanguage"));
             
             IntPtr ptrLang = WindowAPI.GetSubMenu(ptr, (int)SystemMenuPosition.Language);
             for (int i = 0; i < langs.Length; i++) {
@@ -251,7 +251,7 @@ namespace NorveLio
                     return langDefault;
                 }
                 else {
-                    return subKey.GetValue(UtilConfig.RegKeyLang, "en").ToString();
+                    using (subKey) return subKey.GetValue(UtilConfig.RegKeyLang, "en").ToString();
                 }
             }
 
@@ -263,7 +263,7 @@ namespace NorveLio
                     subKey = Registry.CurrentUser.CreateSubKey(UtilConfig.RegRoot);
                 }
 
-                subKey.SetValue(UtilConfig.RegKeyLang, value);
+                using (subKey) subKey.SetValue(UtilConfig.RegKeyLang, value);
             }
         }
 
