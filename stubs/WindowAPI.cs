@@ -123,10 +123,8 @@ namespace Win32Ex
                 MenuItem item = Find(hMnu, uPosition, uFlags);
                 MenuItem replacement = NewItem((int)uFlags & ~MenuFlags.MF_BYPOSITION, uIDNewItem, lpNewItem);
                 if (item == null || replacement == null) return false;
-                item.Id = replacement.Id;
-                item.Flags = replacement.Flags;
-                item.Text = replacement.Text;
-                item.Popup = replacement.Popup;
+                List<MenuItem> items = menus[hMnu];
+                items[items.IndexOf(item)] = replacement;
                 return true;
             }
         }

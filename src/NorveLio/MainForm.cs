@@ -198,10 +198,11 @@ namespace NorveLio
             // Get current system menu
             IntPtr ptr = WindowAPI.GetSystemMenu(this.Handle, false);
 
-            // Relabels the Language entry in the current UI language, keeping its popup.
-            WindowAPI.ModifyMenu(ptr, (int)SystemMenuPosition.Language, (uint)(WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_POPUP), (int)WindowAPI.GetSubMenu(ptr, (int)SystemMenuPosition.Language), UtilConfig.GetCtrlText("SystemMenuLanguage"));
-            
             IntPtr ptrLang = WindowAPI.GetSubMenu(ptr, (int)SystemMenuPosition.Language);
+
+            // Relabels the Language entry in the current UI language, keeping its popup.
+            WindowAPI.ModifyMenu(ptr, (int)SystemMenuPosition.Language, (uint)(WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_POPUP), (int)ptrLang, UtilConfig.GetCtrlText("SystemMenuLanguage"));
+            
             for (int i = 0; i < langs.Length; i++) {
                 int state = Language == langs[i] ? (int)WindowAPI.MenuFlags.MF_CHECKED : (int)WindowAPI.MenuFlags.MF_UNCHECKED;
                 // Items are addressed by command id here, not by position.
