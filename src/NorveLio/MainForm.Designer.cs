@@ -44,8 +44,8 @@ namespace NorveLio
             this.labelTestLocation = new System.Windows.Forms.Label();
             this.textTester = new System.Windows.Forms.TextBox();
             this.labelTester = new System.Windows.Forms.Label();
-            this.textIMEI = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.textIMSI = new System.Windows.Forms.TextBox();
+            this.labelIMSI = new System.Windows.Forms.Label();
             this.textBoxSerialNumber = new System.Windows.Forms.TextBox();
             this.labelSerialNumber = new System.Windows.Forms.Label();
             this.panelTest = new System.Windows.Forms.Panel();
@@ -64,8 +64,8 @@ namespace NorveLio
             this.panelInformation.Controls.Add(this.labelTestLocation);
             this.panelInformation.Controls.Add(this.textTester);
             this.panelInformation.Controls.Add(this.labelTester);
-            this.panelInformation.Controls.Add(this.textIMEI);
-            this.panelInformation.Controls.Add(this.label1);
+            this.panelInformation.Controls.Add(this.textIMSI);
+            this.panelInformation.Controls.Add(this.labelIMSI);
             this.panelInformation.Controls.Add(this.textBoxSerialNumber);
             this.panelInformation.Controls.Add(this.labelSerialNumber);
             this.panelInformation.Dock = System.Windows.Forms.DockStyle.Top;
@@ -148,23 +148,23 @@ namespace NorveLio
             this.labelTester.Text = "Tester";
             this.labelTester.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // textIMEI
+            // textIMSI
             // 
-            this.textIMEI.Location = new System.Drawing.Point(132, 60);
-            this.textIMEI.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.textIMEI.Name = "textIMEI";
-            this.textIMEI.ReadOnly = true;
-            this.textIMEI.Size = new System.Drawing.Size(150, 27);
-            this.textIMEI.TabIndex = 3;
+            this.textIMSI.Location = new System.Drawing.Point(132, 60);
+            this.textIMSI.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textIMSI.Name = "textIMSI";
+            this.textIMSI.ReadOnly = true;
+            this.textIMSI.Size = new System.Drawing.Size(150, 27);
+            this.textIMSI.TabIndex = 3;
             // 
-            // label1
+            // labelIMSI
             // 
-            this.label1.Location = new System.Drawing.Point(10, 60);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(110, 27);
-            this.label1.TabIndex = 2;
-            this.label1.Text = "SIM IMSI";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.labelIMSI.Location = new System.Drawing.Point(10, 60);
+            this.labelIMSI.Name = "labelIMSI";
+            this.labelIMSI.Size = new System.Drawing.Size(110, 27);
+            this.labelIMSI.TabIndex = 2;
+            this.labelIMSI.Text = "SIM IMSI";
+            this.labelIMSI.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // textBoxSerialNumber
             // 
@@ -235,8 +235,8 @@ namespace NorveLio
         private System.Windows.Forms.Panel panelTest;
         private System.Windows.Forms.Label labelSerialNumber;
         private System.Windows.Forms.TextBox textBoxSerialNumber;
-        private System.Windows.Forms.TextBox textIMEI;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox textIMSI;
+        private System.Windows.Forms.Label labelIMSI;
         private System.Windows.Forms.TextBox textTester;
         private System.Windows.Forms.Label labelTester;
         private System.Windows.Forms.TextBox textTestLocation;

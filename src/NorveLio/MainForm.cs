@@ -141,7 +141,7 @@ namespace NorveLio
             if (connected) {
                 MivoZaSDK.AIOT.GetDeviceInformation(out modelInfo);
                 MivoZaSDK.AIOT.GetHWInformation(out hwInfo);
-                textIMEI.Text = MivoZaSDK.AIOT.ReadIMSI();
+                textIMSI.Text = MivoZaSDK.AIOT.ReadIMSI();
             }
 
             UpdateFormTitle(connected);
@@ -475,7 +475,7 @@ namespace NorveLio
                     new ExcelCellText("C8", textTestLocation.Text),
                     new ExcelCellText("C9", DateTime.Now.ToString("yyyy/MM/dd")),
                     new ExcelCellText("C10", textTester.Text),
-                    new ExcelCellText("C11", textIMEI.Text),
+                    new ExcelCellText("C11", textIMSI.Text),
 
                     new ExcelCellText("H9", MivoZaSDK.AIOT.GetSerialNumber()),
                     new ExcelCellText("H10", $"{hwInfo.HWMajorVersion}.{hwInfo.HWMinorVersion}"),

@@ -39,7 +39,7 @@ namespace NorveLio.Tests
             Ui.Plug(form, device);
             Assert.Equal(Ui.Title + " (Device CONNECTED)    SN4711", form.Text);
             Assert.Equal("SN4711", Ui.Field<TextBox>(form, "textBoxSerialNumber").Text);
-            Assert.Equal("466920000000001", Ui.Field<TextBox>(form, "textIMEI").Text);
+            Assert.Equal("466920000000001", Ui.Field<TextBox>(form, "textIMSI").Text);
             Assert.Equal(Utils.WorkingDirectory() + "Resource\\V3", form.AEDResourceFilePath);
             Assert.True(start.Enabled);
 
