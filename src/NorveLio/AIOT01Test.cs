@@ -13,7 +13,7 @@ namespace NorveLio
 
             btnStart.Enabled = MainForm.Instance.Connected;
             MainForm.Instance.DeviceConnected += onDeviceConnected;
-            MainForm.Instance.LanguagedChanged += onLanguageChanged;
+            MainForm.Instance.LanguageChanged += onLanguageChanged;
         }
 
         private void onDeviceConnected(object sender, DeviceConnectedEventArgs e)

@@ -232,12 +232,12 @@ namespace NorveLio
             UtilConfig.UpdateCtrlLanguage(this, "Main.");
 
             // Listeners receive null as EventArgs.
-            if (LanguagedChanged != null) {
-                LanguagedChanged(this, null);
+            if (LanguageChanged != null) {
+                LanguageChanged(this, null);
             }
         }
 
-        public EventHandler LanguagedChanged;
+        public EventHandler LanguageChanged;
         public EventHandler<DeviceConnectedEventArgs> DeviceConnected;
 
         string langDefault = "en";
