@@ -381,9 +381,9 @@ namespace NorveLio
 
 #region Test and save report
         /// <summary>
-        /// The conbined array T[] = x[] + y[]
+        /// The combined array T[] = x[] + y[]
         /// </summary>
-        private T[] ConcateArray<T>(T[] x, T[] y)
+        private T[] ConcatArray<T>(T[] x, T[] y)
         {
             // The x items come first. 8 header cells plus n results give an array of 8 + n.
             List<T> temp = new List<T>(x);
@@ -483,7 +483,7 @@ namespace NorveLio
                };
 
                 // Test results follow the header cells.
-                cellTexts = ConcateArray(cellTexts, shippingTest.GetTestResults());
+                cellTexts = ConcatArray(cellTexts, shippingTest.GetTestResults());
 
                 // Reads the report image files in setting, setting.json is like:
                 //   {
