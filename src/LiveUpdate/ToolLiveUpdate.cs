@@ -52,9 +52,4 @@ namespace LiveUpdate
             }
         }
     }
-
-    public class FirmwareLiveUpdate
-    {
-        public delegate DialogResult PromptUpdateCallback(string version);
-    }
 }

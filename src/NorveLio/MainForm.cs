@@ -299,8 +299,7 @@ namespace NorveLio
             // Invoke blocks the check thread until the user answers, because the dialog result is
             // returned to it.
             if (this.InvokeRequired) {
-                LiveUpdate.FirmwareLiveUpdate.PromptUpdateCallback pcb = new LiveUpdate.FirmwareLiveUpdate.PromptUpdateCallback(PromptToolUpdate);
-                return (DialogResult)this.Invoke(pcb, new object[] { version });
+                return (DialogResult)this.Invoke(new LiveUpdate.ToolLiveUpdate.PromptUpdateCallback(PromptToolUpdate), new object[] { version });
             }
 
             // Only allow 1 inconfirm update dialog at a time
