@@ -173,40 +173,40 @@ namespace NorveLio
 
         void InitSystemMenu()
         {
-            IntPtr ptr0 = WindowAPI.GetSystemMenu(this.Handle, false);
+            IntPtr sysMenu = WindowAPI.GetSystemMenu(this.Handle, false);
 
             // Create language submenu
-            IntPtr ptr = WindowAPI.CreatePopupMenu();
+            IntPtr langMenu = WindowAPI.CreatePopupMenu();
 
             // The separator goes in at position 5 and the Language popup at 6. The popup handle is
             // passed as the item id.
-            WindowAPI.InsertMenu(ptr0, (int)SystemMenuPosition.Separator1, (int)(WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_SEPARATOR), 0, string.Empty);
-            WindowAPI.InsertMenu(ptr0, (int)SystemMenuPosition.Language, (int)(WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_POPUP), (int)ptr, "Language");
+            WindowAPI.InsertMenu(sysMenu, (int)SystemMenuPosition.Separator1, WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_SEPARATOR, 0, string.Empty);
+            WindowAPI.InsertMenu(sysMenu, (int)SystemMenuPosition.Language, WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_POPUP, (int)langMenu, "Language");
 
             for (int i = 0; i < langs.Length; i++) {
                 System.Globalization.CultureInfo langSupported = System.Globalization.CultureInfo.CreateSpecificCulture(langs[i]);
 
-                int flags = Language == langs[i] ? (int)WindowAPI.MenuFlags.MF_CHECKED : (int)WindowAPI.MenuFlags.MF_UNCHECKED;
+                int flags = Language == langs[i] ? WindowAPI.MenuFlags.MF_CHECKED : WindowAPI.MenuFlags.MF_UNCHECKED;
                 // Item id SYSMENU_LANG_ENG + i maps back to langs[i]. Each label comes from that
                 // culture's own resources.
-                WindowAPI.AppendMenu(ptr, (int)WindowAPI.MenuFlags.MF_STRING | flags,  SYSMENU_LANG_ENG + i, UtilConfig.LangRescManager.GetString("LangName", langSupported));
+                WindowAPI.AppendMenu(langMenu, WindowAPI.MenuFlags.MF_STRING | flags,  SYSMENU_LANG_ENG + i, UtilConfig.LangRescManager.GetString("LangName", langSupported));
             }
         }
 
         void UpdateSystemMenu()
         {
             // Get current system menu
-            IntPtr ptr = WindowAPI.GetSystemMenu(this.Handle, false);
+            IntPtr sysMenu = WindowAPI.GetSystemMenu(this.Handle, false);
 
-            IntPtr ptrLang = WindowAPI.GetSubMenu(ptr, (int)SystemMenuPosition.Language);
+            IntPtr langMenu = WindowAPI.GetSubMenu(sysMenu, (int)SystemMenuPosition.Language);
 
             // Relabels the Language entry in the current UI language, keeping its popup.
-            WindowAPI.ModifyMenu(ptr, (int)SystemMenuPosition.Language, (uint)(WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_POPUP), (int)ptrLang, UtilConfig.GetCtrlText("SystemMenuLanguage"));
+            WindowAPI.ModifyMenu(sysMenu, (int)SystemMenuPosition.Language, (uint)(WindowAPI.MenuFlags.MF_BYPOSITION | WindowAPI.MenuFlags.MF_POPUP), (int)langMenu, UtilConfig.GetCtrlText("SystemMenuLanguage"));
             
             for (int i = 0; i < langs.Length; i++) {
-                int state = Language == langs[i] ? (int)WindowAPI.MenuFlags.MF_CHECKED : (int)WindowAPI.MenuFlags.MF_UNCHECKED;
+                int state = Language == langs[i] ? WindowAPI.MenuFlags.MF_CHECKED : WindowAPI.MenuFlags.MF_UNCHECKED;
                 // Items are addressed by command id here, not by position.
-                WindowAPI.CheckMenuItem(ptrLang, SYSMENU_LANG_ENG + i, (uint)(WindowAPI.MenuFlags.MF_BYCOMMAND | state));
+                WindowAPI.CheckMenuItem(langMenu, SYSMENU_LANG_ENG + i, (uint)(WindowAPI.MenuFlags.MF_BYCOMMAND | state));
             }
         }
 
