@@ -339,9 +339,9 @@ namespace NorveLio
         {
             // WM_SYSCOMMAND
             if (m.Msg == 0x112) {
-                int changeValueMenuId = (int)m.WParam;
-                if ((changeValueMenuId == SYSMENU_LANG_ENG || changeValueMenuId == SYSMENU_LANG_ZH_CN || changeValueMenuId == SYSMENU_LANG_ZH_TW)) {
-                    UpdateLanguage((int) m.WParam);
+                int menuId = (int)m.WParam;
+                if (menuId == SYSMENU_LANG_ENG || menuId == SYSMENU_LANG_ZH_CN || menuId == SYSMENU_LANG_ZH_TW) {
+                    UpdateLanguage(menuId);
                 }
             }
             // Always passed on, so other system commands keep working.
