@@ -126,12 +126,12 @@ namespace MivoZa
                 // Starts half a line down so the title sits across the top edge. Shrinking by 2
                 // keeps the 1.5-pixel pen inside, e.g. height 100 with a 14-pixel line gives Y 7
                 // and height 91.
-                Rectangle plain = ClientRectangle;
-                plain.Y += (int)(szTitle.Height / 2);
-                plain.Width -= 2;
-                plain.Height -= (int)(szTitle.Height / 2) + 2;
+                Rectangle rcBorder = ClientRectangle;
+                rcBorder.Y += (int)(szTitle.Height / 2);
+                rcBorder.Width -= 2;
+                rcBorder.Height -= (int)(szTitle.Height / 2) + 2;
 
-                using (GraphicsPath gp = Utils.RoundedRect(plain, 7))
+                using (GraphicsPath gp = Utils.RoundedRect(rcBorder, 7))
                 {
                     pe.Graphics.DrawPath(pen, gp);
                 }
@@ -144,10 +144,10 @@ namespace MivoZa
 
             if (IsCollapsible)
             {
-                Image imgCheckMark = null;
+                Image imgExpandIcon = null;
 
-                if (IsExpanded) imgCheckMark = Resources.expand_normal;
-                else imgCheckMark = Resources.expand_expanded;
+                if (IsExpanded) imgExpandIcon = Resources.expand_normal;
+                else imgExpandIcon = Resources.expand_expanded;
 
                 // Icon is a square 4 pixels taller than the text, starting 2 pixels above the top.
                 RectangleF rcTitleIcon = new RectangleF(13, -2, szTitle.Height+4, szTitle.Height + 4);
@@ -159,7 +159,7 @@ namespace MivoZa
 
                 // Erases the border line behind the title.
                 using (Brush brush = new SolidBrush(BackColor)) pe.Graphics.FillRectangle(brush, rcTitle);
-                pe.Graphics.DrawImage(imgCheckMark, rcTitleIcon);
+                pe.Graphics.DrawImage(imgExpandIcon, rcTitleIcon);
 
                 RectangleF rcTitleText = rcTitle;
                 // Text begins after the icon: 13 + icon width + 3.
