@@ -96,13 +96,8 @@ namespace Win32Ex
 
         public static bool AppendMenu(IntPtr hMenu, int uFlags, int uIDNewItem, string lpNewItem)
         {
-            lock (sync) {
-                List<MenuItem> items;
-                MenuItem item = NewItem(uFlags, uIDNewItem, lpNewItem);
-                if (!menus.TryGetValue(hMenu, out items) || item == null) return false;
-                items.Add(item);
-                return true;
-            }
+            // Position -1 appends, as on Windows.
+            return InsertMenu(hMenu, -1, uFlags | MenuFlags.MF_BYPOSITION, uIDNewItem, lpNewItem);
         }
 
         static MenuItem Find(IntPtr hMenu, int position, uint flags)
